@@ -1,0 +1,77 @@
+    using System;
+    using System.ServiceProcess;
+    using System.Threading;
+    using System.Runtime.Remoting;
+    using ZENTARELDataLayer;
+    using System.Reflection;
+    
+    namespace ListenerService
+    {
+        public class Service1 : ServiceBase
+        {
+            private System.ComponentModel.IContainer components;
+
+            public Service1()
+            {
+                InitializeComponent();
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing && (components != null))
+                {
+                    components.Dispose();
+                }
+                base.Dispose(disposing);
+            }
+
+            [MTAThread]
+            public static void Main()
+            {
+                ServiceBase[] servicesToRun;
+                servicesToRun = new ServiceBase[] { new Service1() };
+                ServiceBase.Run(servicesToRun);
+            }
+
+            [System.Diagnostics.DebuggerStepThrough]
+            private void InitializeComponent()
+            {
+                components = new System.ComponentModel.Container();
+                this.ServiceName = "Service1";
+            }
+
+            private System.Threading.Timer m_stateTimer;
+
+            protected override void OnStart(string[] args)
+            {
+                int lastTestPos;
+                String path, testPath;
+             
+
+                TimerCallback tcb = new TimerCallback(StatusCheck);
+                // Both the first call and the repeat interval are 300*1000 ms, so the first
+                // cleanup runs five minutes after start, not at start.
+                m_stateTimer = new System.Threading.Timer(tcb, null, 300*1000, 300*1000);
+                testPath = Assembly.GetExecutingAssembly().Location;
+                // Assumes the assembly path contains a backslash; with none, LastIndexOf returns
+                // -1 and Substring throws.
+                lastTestPos = testPath.LastIndexOf("\\");
+                path = testPath.Substring(0, lastTestPos);
+                // The remoting config is read from the folder holding the executing assembly, not
+                // from the service's working directory.
+                RemotingConfiguration.Configure(path + "\\Listener.exe.config");
+            }
+
+            protected override void OnStop()
+            {
+            }
+
+            public void StatusCheck(object stateInfo)
+            {
+                // Runs on a thread-pool thread for each tick; an exception thrown here is not
+                // caught.
+                DLGarment ds = new DLGarment();
+                ds.CleanAction();
+            }
+        }
+    }
