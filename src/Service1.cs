@@ -53,13 +53,11 @@
                 // cleanup runs five minutes after start, not at start.
                 m_stateTimer = new System.Threading.Timer(tcb, null, 300*1000, 300*1000);
                 testPath = Assembly.GetExecutingAssembly().Location;
-                // Assumes the assembly path contains a backslash; with none, LastIndexOf returns
-                // -1 and Substring throws.
-                lastTestPos = testPath.LastIndexOf("\\");
+                lastTestPos = testPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 path = testPath.Substring(0, lastTestPos);
                 // The remoting config is read from the folder holding the executing assembly, not
                 // from the service's working directory.
-                RemotingConfiguration.Configure(path + "\\Listener.exe.config");
+                RemotingConfiguration.Configure(path + System.IO.Path.DirectorySeparatorChar + "Listener.exe.config");
             }
 
             protected override void OnStop()
