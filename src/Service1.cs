@@ -62,14 +62,22 @@
 
             protected override void OnStop()
             {
+                m_stateTimer.Dispose();
             }
 
             public void StatusCheck(object stateInfo)
             {
                 // Runs on a thread-pool thread for each tick; an exception thrown here is not
-                // caught.
-                DLGarment ds = new DLGarment();
-                ds.CleanAction();
+                // let out, as it would end the service.
+                try
+                {
+                    DLGarment ds = new DLGarment();
+                    ds.CleanAction();
+                }
+                catch (Exception ex)
+                {
+                    EventLog.WriteEntry(ex.Message, System.Diagnostics.EventLogEntryType.Error);
+                }
             }
         }
     }

@@ -29,6 +29,15 @@
                     StatusCheck(null);
                     Assert.Equal(3L, new MySqlCommand("SELECT COUNT(*) FROM Garment", connection).ExecuteScalar());
                     Assert.Equal(0L, new MySqlCommand("SELECT COUNT(Action) FROM Garment", connection).ExecuteScalar());
+                    new MySqlCommand("RENAME TABLE Garment TO Gone", connection).ExecuteNonQuery();
+                    try
+                    {
+                        StatusCheck(null);
+                    }
+                    finally
+                    {
+                        new MySqlCommand("RENAME TABLE Gone TO Garment", connection).ExecuteNonQuery();
+                    }
                 }
             }
         }
