@@ -11,8 +11,7 @@
                 using (MySqlConnection connection = new MySqlConnection(connectionString))
                 {
                     connection.Open();
-                    MySqlCommand command = new MySqlCommand("UPDATE Garment SET Action = NULL", connection);
-                    command.ExecuteNonQuery();
+                    new MySqlCommand("UPDATE Garment SET Action = NULL", connection).ExecuteNonQuery();
                 }
             }
         }

@@ -1,6 +1,5 @@
     using System.Configuration;
     using System.Net.Sockets;
-    using ListenerService;
     using MySqlConnector;
     using Xunit;
 
