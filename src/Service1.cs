@@ -44,17 +44,17 @@
 
             protected override void OnStart(string[] args)
             {
-                int lastTestPos;
-                String path, testPath;
+                int lastSeparatorPos;
+                String path, assemblyPath;
              
 
                 TimerCallback tcb = new TimerCallback(StatusCheck);
                 // Both the first call and the repeat interval are 300*1000 ms, so the first
                 // cleanup runs five minutes after start, not at start.
                 m_stateTimer = new System.Threading.Timer(tcb, null, 300*1000, 300*1000);
-                testPath = Assembly.GetExecutingAssembly().Location;
-                lastTestPos = testPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-                path = testPath.Substring(0, lastTestPos);
+                assemblyPath = Assembly.GetExecutingAssembly().Location;
+                lastSeparatorPos = assemblyPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+                path = assemblyPath.Substring(0, lastSeparatorPos);
                 // The remoting config is read from the folder holding the executing assembly, not
                 // from the service's working directory.
                 RemotingConfiguration.Configure(path + System.IO.Path.DirectorySeparatorChar + "Listener.exe.config");
