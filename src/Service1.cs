@@ -71,8 +71,8 @@
                 // let out, as it would end the service.
                 try
                 {
-                    DLGarment ds = new DLGarment();
-                    ds.CleanAction();
+                    DLGarment dataLayer = new DLGarment();
+                    dataLayer.CleanAction();
                 }
                 catch (Exception ex)
                 {
